@@ -88,6 +88,35 @@ namespace DORTATEC.Integration
             this.ResumeLayout(false);
         }
 
+        protected override void OnLoad(EventArgs e)
+        {
+            WatchDock(this);
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Under Mono a control whose Dock returns to None keeps its window where docking left it,
+        /// until its bounds change; so every control of the window gets its window moved back then.
+        /// </summary>
+        private void WatchDock(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                control.DockChanged += new EventHandler(Control_DockChanged);
+                WatchDock(control);
+            }
+        }
+
+        private void Control_DockChanged(object sender, EventArgs e)
+        {
+            Control control = (Control)sender;
+            if (control.Dock != DockStyle.None)
+                return;
+            Rectangle bounds = control.Bounds;
+            control.Width = bounds.Width + 1;
+            control.Bounds = bounds;
+        }
+
         /// <summary>
         /// With no system title bar the caption label carries the window's title.
         /// </summary>
