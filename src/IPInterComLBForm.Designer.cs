@@ -687,7 +687,7 @@ namespace DORTATEC.Integration
         {
             try
             {
-                if (PublicMessage.IsAutoOpenIntercom)
+                if (isCall)
                 {
                     picCall.Tag = "挂断";
                     picCall.Image = picHung1.Image;
@@ -1039,7 +1039,7 @@ namespace DORTATEC.Integration
         }
         private void IPInterComLBForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-
+            FormProcessBar.EventWaitCompolated -= new FormProcessBar.ProgressBarShow(FormProcessBar_EventWaitCompolated);
         }
         #endregion
 

@@ -36,6 +36,7 @@ namespace IntercomClient.Tests
             PublicMessage.IsAutoOpenIntercom = true;
             OpenIntercom();
             Assert.Equal("对讲---设备连接失败", window.Text);
+            Assert.Equal("呼叫", Find<PictureBox>(window, "picCall").Tag);
         }
 
         [Fact]
@@ -44,7 +45,15 @@ namespace IntercomClient.Tests
             device.addressCode = "0:00";
             IPInterComLBForm window = OpenIntercom();
 
-            Raise(Find<PictureBox>(window, "picCall"), "OnClick");
+            PictureBox picCall = Find<PictureBox>(window, "picCall");
+            Raise(picCall, "OnClick");
+            Assert.Equal("对讲---呼叫失败！", window.Text);
+
+            Raise(Find<PictureBox>(window, "pictureBoxClose"), "OnClick");
+            PublicMessage.IsAutoOpenIntercom = true;
+            OpenIntercom();
+            Assert.Equal("呼叫", picCall.Tag);
+            Raise(picCall, "OnClick");
             Assert.Equal("对讲---呼叫失败！", window.Text);
         }
 

@@ -1,3 +1,6 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DORTATEC.Integration;
 using Xunit;
@@ -96,6 +99,8 @@ namespace IntercomClient.Tests
 
             Raise(Find<PictureBox>(window, "pictureBoxClose"), "OnClick");
             Assert.True(window.IsDisposed);
+            Delegate waiting = (Delegate)typeof(FormProcessBar).GetField("EventWaitCompolated", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.DoesNotContain(window, waiting == null ? new object[0] : waiting.GetInvocationList().Select(d => d.Target));
 
             IPInterComLBForm again = OpenIntercom();
             Assert.NotSame(window, again);
