@@ -8,6 +8,6 @@ namespace DORTATEC.Integration
     public class FormProcessBar : Form
     {
         public delegate void ProgressBarShow(int i);
-        public static event ProgressBarShow EventWaitCompolated;
+        public static event ProgressBarShow EventWaitCompleted;
     }
 }

@@ -12,7 +12,7 @@ namespace DORTATEC.Integration
 		/// 必需的设计器变量。
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		private System.Windows.Forms.Panel panelVideoRigthTop;
+		private System.Windows.Forms.Panel panelVideoRightTop;
 		private System.Windows.Forms.Panel panelVideoLeft;
 		private System.Windows.Forms.CheckBox checkBoxAuto;
 		private System.Windows.Forms.ImageList imageListBtnImage;
@@ -26,7 +26,7 @@ namespace DORTATEC.Integration
 		private System.Windows.Forms.PictureBox picCall2;
 		private System.Windows.Forms.PictureBox picLIS1;
 		private System.Windows.Forms.PictureBox picCall1;
-		private System.Windows.Forms.Panel panelVideoRigthBottom;
+		private System.Windows.Forms.Panel panelVideoRightBottom;
 		private System.Windows.Forms.Panel panelBottom;
 		private System.Windows.Forms.Panel panelExTop;
 		private System.Windows.Forms.Panel panelRoom;
@@ -55,8 +55,8 @@ namespace DORTATEC.Integration
 		{
 			this.components = new System.ComponentModel.Container();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IPInterComLBForm));
-			this.panelVideoRigthBottom = new System.Windows.Forms.Panel();
-			this.panelVideoRigthTop = new System.Windows.Forms.Panel();
+			this.panelVideoRightBottom = new System.Windows.Forms.Panel();
+			this.panelVideoRightTop = new System.Windows.Forms.Panel();
 			this.panelVideoLeft = new System.Windows.Forms.Panel();
 			this.picTalk = new System.Windows.Forms.PictureBox();
 			this.picTlk1 = new System.Windows.Forms.PictureBox();
@@ -146,23 +146,23 @@ namespace DORTATEC.Integration
 			this.panelMid.Location = new System.Drawing.Point(1, 33);
 			this.panelMid.Size = new System.Drawing.Size(817, 680);
 			// 
-			// panelVideoRigthBottom
+			// panelVideoRightBottom
 			// 
-			this.panelVideoRigthBottom.AllowDrop = true;
-			this.panelVideoRigthBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
-			this.panelVideoRigthBottom.Location = new System.Drawing.Point(536, 206);
-			this.panelVideoRigthBottom.Name = "panelVideoRigthBottom";
-			this.panelVideoRigthBottom.Size = new System.Drawing.Size(275, 164);
-			this.panelVideoRigthBottom.TabIndex = 4;
+			this.panelVideoRightBottom.AllowDrop = true;
+			this.panelVideoRightBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.panelVideoRightBottom.Location = new System.Drawing.Point(536, 206);
+			this.panelVideoRightBottom.Name = "panelVideoRightBottom";
+			this.panelVideoRightBottom.Size = new System.Drawing.Size(275, 164);
+			this.panelVideoRightBottom.TabIndex = 4;
 			// 
-			// panelVideoRigthTop
+			// panelVideoRightTop
 			// 
-			this.panelVideoRigthTop.AllowDrop = true;
-			this.panelVideoRigthTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
-			this.panelVideoRigthTop.Location = new System.Drawing.Point(536, 20);
-			this.panelVideoRigthTop.Name = "panelVideoRigthTop";
-			this.panelVideoRigthTop.Size = new System.Drawing.Size(275, 180);
-			this.panelVideoRigthTop.TabIndex = 3;
+			this.panelVideoRightTop.AllowDrop = true;
+			this.panelVideoRightTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.panelVideoRightTop.Location = new System.Drawing.Point(536, 20);
+			this.panelVideoRightTop.Name = "panelVideoRightTop";
+			this.panelVideoRightTop.Size = new System.Drawing.Size(275, 180);
+			this.panelVideoRightTop.TabIndex = 3;
 			// 
 			// panelVideoLeft
 			// 
@@ -308,8 +308,8 @@ namespace DORTATEC.Integration
 			// 
 			// panelExTop
 			// 
-			this.panelExTop.Controls.Add(this.panelVideoRigthTop);
-			this.panelExTop.Controls.Add(this.panelVideoRigthBottom);
+			this.panelExTop.Controls.Add(this.panelVideoRightTop);
+			this.panelExTop.Controls.Add(this.panelVideoRightBottom);
 			this.panelExTop.Controls.Add(this.panelVideoLeft);
 			this.panelExTop.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelExTop.Location = new System.Drawing.Point(0, 0);
@@ -453,7 +453,7 @@ namespace DORTATEC.Integration
                     return;
                 //彩色图标 0是黑色，1是彩色
                 InitPicImage();
-                InitChckBox();
+                InitCheckBox();
             }
             catch (Exception ex)
             {
@@ -493,16 +493,16 @@ namespace DORTATEC.Integration
                 int panelWidth = (panelHeight / 3) * 4;
                 Size videoSize = new Size(panelWidth, panelHeight);
                 //初始化右上角的画面
-                panelVideoRigthTop.Dock = DockStyle.None;
-                panelVideoRigthTop.Left = panelExTop.Width - panelWidth;
-                panelVideoRigthTop.Top = 0;
-                panelVideoRigthTop.Size = videoSize;
+                panelVideoRightTop.Dock = DockStyle.None;
+                panelVideoRightTop.Left = panelExTop.Width - panelWidth;
+                panelVideoRightTop.Top = 0;
+                panelVideoRightTop.Size = videoSize;
 
                 //初始化右下角的画面
-                panelVideoRigthBottom.Dock = DockStyle.None;
-                panelVideoRigthBottom.Left = panelExTop.Width - panelWidth;
-                panelVideoRigthBottom.Top = panelHeight;
-                panelVideoRigthBottom.Size = videoSize;
+                panelVideoRightBottom.Dock = DockStyle.None;
+                panelVideoRightBottom.Left = panelExTop.Width - panelWidth;
+                panelVideoRightBottom.Top = panelHeight;
+                panelVideoRightBottom.Size = videoSize;
 
                 //初始化左侧的画面
                 panelVideoLeft.Dock = DockStyle.None;
@@ -547,7 +547,7 @@ namespace DORTATEC.Integration
         /// <summary>
         /// 初始化对讲界面的的checkbox控件
         /// </summary>
-        public void InitChckBox()
+        public void InitCheckBox()
         {
             try
             {
@@ -721,20 +721,20 @@ namespace DORTATEC.Integration
                 ArrayList listDeviceGuid = LinkageManagerDataAccess.GetLinkageTargetGuidArray(ipIntercomLB.deviceGuid);
                 if (listDeviceGuid.Count > 0)
                 {
-                    VideoBase videoBase = VideoManager.PlaySingle(listDeviceGuid[0].ToString(), panelVideoRigthTop);
-                    if (videoBase != null && !hashVideoBase.ContainsKey(panelVideoRigthTop))
+                    VideoBase videoBase = VideoManager.PlaySingle(listDeviceGuid[0].ToString(), panelVideoRightTop);
+                    if (videoBase != null && !hashVideoBase.ContainsKey(panelVideoRightTop))
                     {
                         videoBase.VideoDoubleClick += new DelegateOnDoubleClick(video_DoubleClick);
-                        hashVideoBase.Add(panelVideoRigthTop, videoBase);
+                        hashVideoBase.Add(panelVideoRightTop, videoBase);
                     }
                 }
                 if (listDeviceGuid.Count > 1)
                 {
-                    VideoBase videoBase = VideoManager.PlaySingle(listDeviceGuid[1].ToString(), panelVideoRigthBottom);
-                    if (videoBase != null && !hashVideoBase.ContainsKey(panelVideoRigthBottom))
+                    VideoBase videoBase = VideoManager.PlaySingle(listDeviceGuid[1].ToString(), panelVideoRightBottom);
+                    if (videoBase != null && !hashVideoBase.ContainsKey(panelVideoRightBottom))
                     {
                         videoBase.VideoDoubleClick += new DelegateOnDoubleClick(video_DoubleClick);
-                        hashVideoBase.Add(panelVideoRigthBottom, videoBase);
+                        hashVideoBase.Add(panelVideoRightBottom, videoBase);
                     }
                 }
             }
@@ -773,7 +773,7 @@ namespace DORTATEC.Integration
             try
             {
                 //等待进度条等待事件
-                FormProcessBar.EventWaitCompolated += new FormProcessBar.ProgressBarShow(FormProcessBar_EventWaitCompolated);
+                FormProcessBar.EventWaitCompleted += new FormProcessBar.ProgressBarShow(FormProcessBar_EventWaitCompleted);
             }
             catch (Exception ex)
             {
@@ -781,7 +781,7 @@ namespace DORTATEC.Integration
             }
         }
 
-        private void FormProcessBar_EventWaitCompolated(int i)
+        private void FormProcessBar_EventWaitCompleted(int i)
         {
             try
             {
@@ -1039,7 +1039,7 @@ namespace DORTATEC.Integration
         }
         private void IPInterComLBForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            FormProcessBar.EventWaitCompolated -= new FormProcessBar.ProgressBarShow(FormProcessBar_EventWaitCompolated);
+            FormProcessBar.EventWaitCompleted -= new FormProcessBar.ProgressBarShow(FormProcessBar_EventWaitCompleted);
         }
         #endregion
 

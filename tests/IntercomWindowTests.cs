@@ -17,11 +17,11 @@ namespace IntercomClient.Tests
             Assert.True(window.Visible);
             Assert.Equal("101", window.addressCode);
             Panel exTop = Find<Panel>(window, "panelExTop");
-            Panel right = Find<Panel>(window, "panelVideoRigthTop");
+            Panel right = Find<Panel>(window, "panelVideoRightTop");
             Assert.Equal(exTop.Height / 2, right.Height);
             Assert.Equal(exTop.Width, right.Right);
             Assert.Equal(right.Left, Find<Panel>(window, "panelVideoLeft").Width);
-            Assert.Equal(right.Bottom, Find<Panel>(window, "panelVideoRigthBottom").Top);
+            Assert.Equal(right.Bottom, Find<Panel>(window, "panelVideoRightBottom").Top);
             Assert.Same(Find<PictureBox>(window, "picCall1").Image, Find<PictureBox>(window, "picCall").Image);
             Assert.Same(Find<PictureBox>(window, "picTlk1").Image, Find<PictureBox>(window, "picTalk").Image);
             Assert.False(Find<CheckBox>(window, "checkBoxAuto").Checked);
@@ -75,7 +75,7 @@ namespace IntercomClient.Tests
 
             window.Width += 100;
             Assert.Equal(width + 100, left.Width);
-            Assert.Equal(exTop.Width, Find<Panel>(window, "panelVideoRigthTop").Right);
+            Assert.Equal(exTop.Width, Find<Panel>(window, "panelVideoRightTop").Right);
         }
 
         [Fact]
@@ -99,7 +99,7 @@ namespace IntercomClient.Tests
 
             Raise(Find<PictureBox>(window, "pictureBoxClose"), "OnClick");
             Assert.True(window.IsDisposed);
-            Delegate waiting = (Delegate)typeof(FormProcessBar).GetField("EventWaitCompolated", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Delegate waiting = (Delegate)typeof(FormProcessBar).GetField("EventWaitCompleted", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Assert.DoesNotContain(window, waiting == null ? new object[0] : waiting.GetInvocationList().Select(d => d.Target));
 
             IPInterComLBForm again = OpenIntercom();

@@ -24,8 +24,8 @@ namespace IntercomClient.Tests
             Link("intercom-2", "camera-x");
             Link("intercom-1", "camera-a");
             IPInterComLBForm window = OpenIntercom();
-            Panel top = Find<Panel>(window, "panelVideoRigthTop");
-            Panel bottom = Find<Panel>(window, "panelVideoRigthBottom");
+            Panel top = Find<Panel>(window, "panelVideoRightTop");
+            Panel bottom = Find<Panel>(window, "panelVideoRightBottom");
 
             Assert.Equal("camera-b", Playing(top));
             Assert.Equal("camera-a", Playing(bottom));
@@ -45,8 +45,8 @@ namespace IntercomClient.Tests
             Link("intercom-2", "camera-x");
             IPInterComLBForm window = OpenIntercom();
 
-            Assert.Null(Playing(Find<Panel>(window, "panelVideoRigthTop")));
-            Assert.Null(Playing(Find<Panel>(window, "panelVideoRigthBottom")));
+            Assert.Null(Playing(Find<Panel>(window, "panelVideoRightTop")));
+            Assert.Null(Playing(Find<Panel>(window, "panelVideoRightBottom")));
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace IntercomClient.Tests
             IPInterComLBForm window = OpenIntercom();
             Raise(Find<PictureBox>(window, "pictureBoxClose"), "OnClick");
             OpenIntercom();
-            Panel top = Find<Panel>(window, "panelVideoRigthTop");
+            Panel top = Find<Panel>(window, "panelVideoRightTop");
             Size size = top.Size;
 
             Raise(top.Controls[0], "OnDoubleClick");
