@@ -21,10 +21,10 @@ namespace DORTATEC.Integration
 		private System.Windows.Forms.PictureBox picTlk1;
 		private System.Windows.Forms.PictureBox picHang2;
 		private System.Windows.Forms.PictureBox picTlk2;
-		private System.Windows.Forms.PictureBox picHung1;
+		private System.Windows.Forms.PictureBox picHang1;
 		private System.Windows.Forms.PictureBox picLis2;
 		private System.Windows.Forms.PictureBox picCall2;
-		private System.Windows.Forms.PictureBox picLIS1;
+		private System.Windows.Forms.PictureBox picLis1;
 		private System.Windows.Forms.PictureBox picCall1;
 		private System.Windows.Forms.Panel panelVideoRightBottom;
 		private System.Windows.Forms.Panel panelBottom;
@@ -63,10 +63,10 @@ namespace DORTATEC.Integration
 			this.picCall = new System.Windows.Forms.PictureBox();
 			this.picHang2 = new System.Windows.Forms.PictureBox();
 			this.picTlk2 = new System.Windows.Forms.PictureBox();
-			this.picHung1 = new System.Windows.Forms.PictureBox();
+			this.picHang1 = new System.Windows.Forms.PictureBox();
 			this.picLis2 = new System.Windows.Forms.PictureBox();
 			this.picCall2 = new System.Windows.Forms.PictureBox();
-			this.picLIS1 = new System.Windows.Forms.PictureBox();
+			this.picLis1 = new System.Windows.Forms.PictureBox();
 			this.picCall1 = new System.Windows.Forms.PictureBox();
 			this.checkBoxAuto = new System.Windows.Forms.CheckBox();
 			this.imageListBtnImage = new System.Windows.Forms.ImageList(this.components);
@@ -85,10 +85,10 @@ namespace DORTATEC.Integration
 			((System.ComponentModel.ISupportInitialize)(this.picCall)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picHang2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picTlk2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.picHung1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.picHang1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picLis2)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picCall2)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.picLIS1)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.picLis1)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.picCall1)).BeginInit();
 			this.panelExTop.SuspendLayout();
 			this.panelBottom.SuspendLayout();
@@ -229,15 +229,15 @@ namespace DORTATEC.Integration
 			this.picTlk2.TabStop = false;
 			this.picTlk2.Visible = false;
 			// 
-			// picHung1
+			// picHang1
 			// 
-			this.picHung1.Image = ((System.Drawing.Image)(resources.GetObject("picHung1.Image")));
-			this.picHung1.Location = new System.Drawing.Point(104, -1);
-			this.picHung1.Name = "picHung1";
-			this.picHung1.Size = new System.Drawing.Size(26, 35);
-			this.picHung1.TabIndex = 4;
-			this.picHung1.TabStop = false;
-			this.picHung1.Visible = false;
+			this.picHang1.Image = ((System.Drawing.Image)(resources.GetObject("picHang1.Image")));
+			this.picHang1.Location = new System.Drawing.Point(104, -1);
+			this.picHang1.Name = "picHang1";
+			this.picHang1.Size = new System.Drawing.Size(26, 35);
+			this.picHang1.TabIndex = 4;
+			this.picHang1.TabStop = false;
+			this.picHang1.Visible = false;
 			// 
 			// picLis2
 			// 
@@ -259,15 +259,15 @@ namespace DORTATEC.Integration
 			this.picCall2.TabStop = false;
 			this.picCall2.Visible = false;
 			// 
-			// picLIS1
+			// picLis1
 			// 
-			this.picLIS1.Image = ((System.Drawing.Image)(resources.GetObject("picLIS1.Image")));
-			this.picLIS1.Location = new System.Drawing.Point(165, -1);
-			this.picLIS1.Name = "picLIS1";
-			this.picLIS1.Size = new System.Drawing.Size(26, 35);
-			this.picLIS1.TabIndex = 4;
-			this.picLIS1.TabStop = false;
-			this.picLIS1.Visible = false;
+			this.picLis1.Image = ((System.Drawing.Image)(resources.GetObject("picLis1.Image")));
+			this.picLis1.Location = new System.Drawing.Point(165, -1);
+			this.picLis1.Name = "picLis1";
+			this.picLis1.Size = new System.Drawing.Size(26, 35);
+			this.picLis1.TabIndex = 4;
+			this.picLis1.TabStop = false;
+			this.picLis1.Visible = false;
 			// 
 			// picCall1
 			// 
@@ -327,10 +327,10 @@ namespace DORTATEC.Integration
 			this.panelBottom.Controls.Add(this.picCall);
 			this.panelBottom.Controls.Add(this.picCall1);
 			this.panelBottom.Controls.Add(this.picHang2);
-			this.panelBottom.Controls.Add(this.picLIS1);
+			this.panelBottom.Controls.Add(this.picLis1);
 			this.panelBottom.Controls.Add(this.picTlk2);
 			this.panelBottom.Controls.Add(this.picLis2);
-			this.panelBottom.Controls.Add(this.picHung1);
+			this.panelBottom.Controls.Add(this.picHang1);
 			this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.panelBottom.Location = new System.Drawing.Point(0, 432);
 			this.panelBottom.Name = "panelBottom";
@@ -385,10 +385,10 @@ namespace DORTATEC.Integration
 			((System.ComponentModel.ISupportInitialize)(this.picCall)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.picHang2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.picTlk2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.picHung1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.picHang1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.picLis2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.picCall2)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.picLIS1)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.picLis1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.picCall1)).EndInit();
 			this.panelExTop.ResumeLayout(false);
 			this.panelBottom.ResumeLayout(false);
@@ -584,7 +584,7 @@ namespace DORTATEC.Integration
                 this.Text = "对讲---呼叫成功！";
                 //更改picCall图标
                 picCall.Tag = "挂断";
-                picCall.Image = picHung1.Image;
+                picCall.Image = picHang1.Image;
                 isCall = true;
             }
             catch (Exception ex)
@@ -643,7 +643,7 @@ namespace DORTATEC.Integration
                 //更改picTalk图标
                 picTalk.Tag = "收听";
                 picTalk.Image = null; 
-                picTalk.Image = picLIS1.Image;
+                picTalk.Image = picLis1.Image;
             }
             catch (Exception ex)
             {
@@ -690,7 +690,7 @@ namespace DORTATEC.Integration
                 if (isCall)
                 {
                     picCall.Tag = "挂断";
-                    picCall.Image = picHung1.Image;
+                    picCall.Image = picHang1.Image;
                 }
                 else
                 {
@@ -956,7 +956,7 @@ namespace DORTATEC.Integration
                 else
                 {
                     picCall.Image =null;
-                    picCall.Image = picHung1.Image;
+                    picCall.Image = picHang1.Image;
                 }
             }
             catch (Exception ex)
@@ -998,7 +998,7 @@ namespace DORTATEC.Integration
                 else
                 {
                     picTalk.Image = null;
-                    picTalk.Image = picLIS1.Image;
+                    picTalk.Image = picLis1.Image;
                 }
             }
             catch (Exception ex)

@@ -16,7 +16,7 @@ namespace IntercomClient.Tests
             Assert.Equal("对讲---呼叫成功！", window.Text);
             Assert.Equal(window.Text, Find<Label>(window, "labelCaption").Text);
             Assert.Equal("挂断", picCall.Tag);
-            Assert.Same(Find<PictureBox>(window, "picHung1").Image, picCall.Image);
+            Assert.Same(Find<PictureBox>(window, "picHang1").Image, picCall.Image);
 
             Raise(picCall, "OnClick");
             Assert.Equal("对讲---已挂断！", window.Text);
@@ -69,7 +69,7 @@ namespace IntercomClient.Tests
             Raise(Find<PictureBox>(window, "picCall"), "OnClick");
             Raise(picTalk, "OnClick");
             Assert.Equal("对讲---切换讲话成功！", window.Text);
-            Assert.Same(Find<PictureBox>(window, "picLIS1").Image, picTalk.Image);
+            Assert.Same(Find<PictureBox>(window, "picLis1").Image, picTalk.Image);
             Raise(picTalk, "OnClick");
             Assert.Equal("对讲---切换听对方讲话成功！", window.Text);
             Assert.Same(Find<PictureBox>(window, "picTlk1").Image, picTalk.Image);
