@@ -119,7 +119,7 @@ namespace DORTATEC.Integration
             this.labelDeviceName.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.labelDeviceName.ForeColor = System.Drawing.Color.FromArgb(95, 95, 95);
             this.labelDeviceName.Location = new System.Drawing.Point(59, 33);
-            this.labelDeviceName.Name = "label1";
+            this.labelDeviceName.Name = "labelDeviceName";
             this.labelDeviceName.Size = new System.Drawing.Size(56, 17);
             this.labelDeviceName.TabIndex = 116;
             this.labelDeviceName.Text = "设备名称";

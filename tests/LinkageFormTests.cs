@@ -13,7 +13,7 @@ namespace IntercomClient.Tests
             string shownName = null;
             popup.Shown += delegate
             {
-                shownName = Find<Label>(popup, "label1").Text;
+                shownName = Find<Label>(popup, "labelDeviceName").Text;
                 Raise(Find<PictureBox>(popup, "pictureButtonClose"), "OnClick");
             };
             Application.Run(popup);
