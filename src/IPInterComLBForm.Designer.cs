@@ -97,7 +97,7 @@ namespace DORTATEC.Integration
 			// 
 			// panelCaption
 			// 
-			this.panelCaption.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(146)))), ((int)(((byte)(255)))));
+			this.panelCaption.BackColor = System.Drawing.Color.FromArgb(0, 146, 255);
 			this.panelCaption.BackgroundImage = null;
 			this.panelCaption.Controls.Add(this.pictureBoxClose);
 			this.panelCaption.Location = new System.Drawing.Point(1, 1);
@@ -149,7 +149,7 @@ namespace DORTATEC.Integration
 			// panelVideoRightBottom
 			// 
 			this.panelVideoRightBottom.AllowDrop = true;
-			this.panelVideoRightBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.panelVideoRightBottom.BackColor = System.Drawing.Color.FromArgb(70, 70, 70);
 			this.panelVideoRightBottom.Location = new System.Drawing.Point(536, 206);
 			this.panelVideoRightBottom.Name = "panelVideoRightBottom";
 			this.panelVideoRightBottom.Size = new System.Drawing.Size(275, 164);
@@ -158,7 +158,7 @@ namespace DORTATEC.Integration
 			// panelVideoRightTop
 			// 
 			this.panelVideoRightTop.AllowDrop = true;
-			this.panelVideoRightTop.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.panelVideoRightTop.BackColor = System.Drawing.Color.FromArgb(70, 70, 70);
 			this.panelVideoRightTop.Location = new System.Drawing.Point(536, 20);
 			this.panelVideoRightTop.Name = "panelVideoRightTop";
 			this.panelVideoRightTop.Size = new System.Drawing.Size(275, 180);
@@ -167,7 +167,7 @@ namespace DORTATEC.Integration
 			// panelVideoLeft
 			// 
 			this.panelVideoLeft.AllowDrop = true;
-			this.panelVideoLeft.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(70)))), ((int)(((byte)(70)))), ((int)(((byte)(70)))));
+			this.panelVideoLeft.BackColor = System.Drawing.Color.FromArgb(70, 70, 70);
 			this.panelVideoLeft.Location = new System.Drawing.Point(7, 20);
 			this.panelVideoLeft.Name = "panelVideoLeft";
 			this.panelVideoLeft.Padding = new System.Windows.Forms.Padding(5);
@@ -284,7 +284,7 @@ namespace DORTATEC.Integration
 			this.checkBoxAuto.AutoSize = true;
 			this.checkBoxAuto.Checked = true;
 			this.checkBoxAuto.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.checkBoxAuto.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(249)))));
+			this.checkBoxAuto.ForeColor = System.Drawing.Color.FromArgb(249, 249, 249);
 			this.checkBoxAuto.Location = new System.Drawing.Point(38, 51);
 			this.checkBoxAuto.Name = "checkBoxAuto";
 			this.checkBoxAuto.Size = new System.Drawing.Size(72, 16);
@@ -319,7 +319,7 @@ namespace DORTATEC.Integration
 			// 
 			// panelBottom
 			// 
-			this.panelBottom.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(40)))), ((int)(((byte)(144)))), ((int)(((byte)(186)))));
+			this.panelBottom.BackColor = System.Drawing.Color.FromArgb(40, 144, 186);
 			this.panelBottom.Controls.Add(this.picTalk);
 			this.panelBottom.Controls.Add(this.picCall2);
 			this.panelBottom.Controls.Add(this.picTlk1);
@@ -347,7 +347,7 @@ namespace DORTATEC.Integration
 			// 
 			// pictureBoxClose
 			// 
-			this.pictureBoxClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+			this.pictureBoxClose.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			this.pictureBoxClose.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxClose.Image")));
 			this.pictureBoxClose.Location = new System.Drawing.Point(786, 1);
 			this.pictureBoxClose.Name = "pictureBoxClose";
@@ -361,7 +361,7 @@ namespace DORTATEC.Integration
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(119)))), ((int)(((byte)(203)))), ((int)(((byte)(243)))));
+			this.BackColor = System.Drawing.Color.FromArgb(119, 203, 243);
 			this.ClientSize = new System.Drawing.Size(819, 714);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.MinimizeBox = false;
